@@ -687,8 +687,8 @@ namespace Winx
         	if(xinu != null){
         		if(xinu.isActive()){
 					// The equality means Ctrl alone. Ctrl+Shift+Space, the Continue Session
-					// shortcut, does not match.
-					if(System.Windows.Forms.Control.ModifierKeys == System.Windows.Forms.Keys.Control && kp.Equals(' ')){
+					// shortcut, does not match. Under Mono on X11 Ctrl+Space arrives as '\0'.
+					if(System.Windows.Forms.Control.ModifierKeys == System.Windows.Forms.Keys.Control && (kp.Equals(' ') || kp.Equals('\0'))){
 						xinu.setPause(true);
 					}
 					// While paused, every keystroke is dropped, including the Ctrl+Space that just
@@ -717,7 +717,7 @@ namespace Winx
         		if(serialPort2.isActive()){
 					// Same pause, line-ending and backslash rules as Bx_XIInput_KeyPress, applied
 					// to the second console.
-					if(System.Windows.Forms.Control.ModifierKeys == System.Windows.Forms.Keys.Control && kp.Equals(' ')){
+					if(System.Windows.Forms.Control.ModifierKeys == System.Windows.Forms.Keys.Control && (kp.Equals(' ') || kp.Equals('\0'))){
 						serialPort2.setPause(true);
 					}
 					if(serialPort2.isPaused()){

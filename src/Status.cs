@@ -477,7 +477,7 @@ specBackend) {
 
          // if no load could be taken, or no specific backend could be taken
          // return no free backends found
-         if (!found && free == null)
+         if (!found && (free == null || locFree == 0))
             return Status.NO_FREE_BACKENDS;
 
 
@@ -487,14 +487,14 @@ specBackend) {
          // and return the free backend in the free array for serial1 or 2
          if (specBackend.Equals("")) {
             Random rand = new Random();
-            // Random.Next(0) returns 0; when no backend is idle, free[0] is still 0, so index 0 is
+            // When no backend is idle, the one past reserve time that the scan found, at max, is
             // picked.
             int randTemp = rand.Next(locFree);
 
             if (firstSerial)
-               specBackend = backendNames[free[randTemp]];
+               specBackend = backendNames[found ? max : free[randTemp]];
             else
-               specBackend = backendNames2[free[randTemp]];
+               specBackend = backendNames2[found ? max : free[randTemp]];
          }
 
          // if the backend was over the reserve time, we want to break the connection

@@ -320,6 +320,7 @@ namespace Winx
 
         public void flushBuffer() {
             output.AppendText(buff);
+            buff = "";
         }
 
         public void printPacket(IAsyncResult iar) {

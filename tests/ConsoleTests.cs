@@ -1,0 +1,149 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Winx.Tests
+{
+    /// <summary>
+    /// Status and consoles as the program joins them, against the server stand-in. The tests run as
+    /// a user other than alice, bob and carol.
+    /// </summary>
+    public class ConsoleTests : IDisposable
+    {
+        private const string FreeHeldAndOverdue =
+            "mips1 mips\nmips2 mips alice 10\nmips3 mips bob 150\nuart1 uart\nuart2 uart\nuart3 uart\n";
+        private readonly Workspace workspace = new Workspace();
+        private readonly ServerSettings settings;
+        private readonly RichTextBox box = new RichTextBox();
+        private readonly XinuCon console;
+
+        public ConsoleTests()
+        {
+            settings = new ServerSettings();
+            IntPtr handle = box.Handle;
+            console = new XinuCon(box);
+        }
+
+        private bool Shows(string text)
+        {
+            return Workspace.WaitFor(() => box.Text.Contains(text));
+        }
+
+        [Fact]
+        public void StatusListsFreeAndHeldBackendsAndTheirPairs()
+        {
+            workspace.StartServer(FreeHeldAndOverdue);
+            Status status = new Status();
+
+            string[] lines = status.RequestStatus("default", "mips");
+
+            Assert.Equal(4, lines.Length);
+            Assert.Matches(@"mips1\s+mips\s+user: \s+time: \r\n", lines[1]);
+            Assert.Matches(@"mips2\s+mips\s+user: alice\s+time: 0:10", lines[2]);
+            Assert.Equal(new[] { false, true, true }, status.getActiveStates("default", "mips"));
+            status.RequestStatus("default", "uart");
+            Assert.Equal("uart2", status.getMatchingBackend("mips2", true));
+        }
+
+        [Fact]
+        public void GetAvailableReservesAFreeBackendWhoseConsoleEchoesAndDisconnectFreesIt()
+        {
+            workspace.StartServer(FreeHeldAndOverdue);
+
+            Assert.True(console.connect("default", "", "mips") > 0);
+            Assert.Contains("connection: mips1", box.Text);
+            console.KeystrokeSend('k');
+            Assert.True(Shows("k"), box.Text);
+
+            console.closeConnections();
+            Assert.True(Workspace.WaitFor(() => workspace.ServerLog.Contains("console of mips1 closed")));
+        }
+
+        [Fact]
+        public void ANamedBackendHeldByAnotherIsRefusedAndAnOverdueOneIsBrokenAndTaken()
+        {
+            workspace.StartServer(FreeHeldAndOverdue);
+
+            Assert.Equal(XinuCon.NO_BE_FREE, console.connect("default", "mips2", "mips"));
+            Assert.True(console.connect("default", "mips3", "mips") > 0);
+            Assert.Contains("break mips3 held by bob", workspace.ServerLog);
+            Assert.Contains("connection: mips3", box.Text);
+        }
+
+        [Fact]
+        public void GetAvailableWithNoneFreeSendsNoConnectRequest()
+        {
+            workspace.StartServer("mips1 mips alice 10\nmips2 mips bob 30\nmips3 mips carol 20\nuart1 uart\n");
+
+            Assert.Equal(XinuCon.NO_BE_FREE, console.connect("default", "", "mips"));
+            Assert.DoesNotContain("request " + settings.GetReqMakeConnection() + " ", workspace.ServerLog);
+        }
+
+        [Fact]
+        public void GetAvailableWithNoneFreeBreaksAndTakesTheOverdueOne()
+        {
+            workspace.StartServer("mips1 mips alice 10\nmips2 mips bob 30\nmips3 mips carol 150\nuart1 uart\n");
+
+            Assert.True(console.connect("default", "", "mips") > 0);
+            Assert.Contains("break mips3 held by carol", workspace.ServerLog);
+            Assert.Contains("connection: mips3", box.Text);
+        }
+
+        [Fact]
+        public void DownloadSendsTheImageAndPowerPrintsTheReply()
+        {
+            workspace.StartServer(FreeHeldAndOverdue);
+            File.WriteAllBytes(Path.Combine(workspace.Dir, settings.GetImageName()), new byte[3000]);
+            console.connect("default", "mips1", "mips");
+
+            byte request = (byte)settings.GetReqMakeConnection();
+            Assert.True(console.command(request, settings.GetDL(), workspace.Dir, ""));
+            Assert.True(Shows("Downloaded 3000 bytes to mips1."), box.Text);
+            Assert.True(console.command(request, settings.GetPN(), "", ""));
+            Assert.Contains("mips1 is powered on.", box.Text);
+        }
+
+        [Fact]
+        public void MipsConsoleTypesTheAutocommandAtThePrompt()
+        {
+            workspace.StartServer(FreeHeldAndOverdue);
+            File.WriteAllBytes(Path.Combine(workspace.Dir, settings.GetImageName()), new byte[10]);
+            console.connect("default", "", "mips");
+
+            byte request = (byte)settings.GetReqMakeConnection();
+            Assert.True(console.command(request, settings.GetDL(), workspace.Dir, ""));
+            console.mipsConsole = true;
+            console.command(request, settings.GetPC(), "", "");
+
+            string typed = settings.GetAutoCommand().Split(';')[0].Replace("BACKENDNAME", "mips1");
+            Assert.True(Shows(settings.GetPrompt() + " " + typed), box.Text);
+        }
+
+        [Fact]
+        public void OutputHeldByAPauseShowsOnceAfterContinue()
+        {
+            workspace.StartServer(FreeHeldAndOverdue);
+            console.connect("default", "", "mips");
+
+            console.setPause(true);
+            console.KeystrokeSend('Q');
+            Assert.True(Workspace.WaitFor(() => Workspace.Field<string>(console, "buff").Contains("Q")));
+            Assert.DoesNotContain("Q", box.Text);
+            console.flushBuffer();
+            console.setPause(false);
+            Assert.Contains("Q", box.Text);
+            console.KeystrokeSend('Z');
+            Assert.True(Shows("Z"), box.Text);
+            Assert.Equal(1, box.Text.Count(c => c == 'Q'));
+        }
+
+        public void Dispose()
+        {
+            console.closeConnections();
+            box.Dispose();
+            workspace.Dispose();
+        }
+    }
+}
