@@ -59,21 +59,20 @@ namespace Winx
         return;
       }
 
-      Thread errReader = new Thread(() => ReadLines(process.StandardError, true));
+      Thread errReader = new Thread(() => ReadLines(process.StandardError, StdErrReceived));
       errReader.Start();
-      ReadLines(process.StandardOutput, false);
+      ReadLines(process.StandardOutput, StdOutReceived);
       errReader.Join();
       process.WaitForExit();
       process.Close();
       Raise(Completed, EventArgs.Empty);
     }
 
-    private void ReadLines(StreamReader reader, bool isStdErr)
+    private void ReadLines(StreamReader reader, DataReceivedHandler handler)
     {
       string line;
       while ((line = reader.ReadLine()) != null)
       {
-        DataReceivedHandler handler = isStdErr ? StdErrReceived : StdOutReceived;
         if (handler != null)
           target.Invoke(handler, new object[] { this, new DataReceivedEventArgs(line) });
       }

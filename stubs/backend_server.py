@@ -155,8 +155,7 @@ class Server:
         with self.lock:
             if backend.console is connection:
                 log('console of', backend.name, 'closed by the client')
-                backend.console = None
-                backend.user = None
+                self.release(backend)
 
     def command(self, connection, backend, cls):
         if cls == self.s['download']:
