@@ -75,14 +75,22 @@ namespace Winx
             InitializeComponent();
             string oneLine;
 
-            // The relative path resolves against the current working directory, and a missing file
-            // throws here, so the form is never built.
-            System.IO.StreamReader file = new System.IO.StreamReader("interface\\CmdDescrip.txt");
+            // The relative path resolves against the current working directory. A file that can't
+            // be read is named in the box, and the form opens without the descriptions.
+            System.IO.StreamReader file;
+            try {
+                file = new System.IO.StreamReader("interface\\CmdDescrip.txt");
+            }
+            catch (IOException e) {
+                Bx_CmdDescrip.AppendText(e.Message);
+                return;
+            }
 
             while((oneLine = file.ReadLine()) != null)
             {
-                // ReadLine strips each line ending, so one is added back.
-                Bx_CmdDescrip.AppendText(oneLine + "\n");
+                // ReadLine strips each line ending, so one is added back; a text box breaks lines
+                // at "\r\n".
+                Bx_CmdDescrip.AppendText(oneLine + "\r\n");
             }
 
             file.Close();

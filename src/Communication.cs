@@ -221,6 +221,10 @@ namespace Winx
             // and in the disconnect the connection name to break will either have to be set. This is done below
             reqStruct.version = (byte)67;  //always set to 67
             reqStruct.command = code;   //set to whatever command is being requested
+            // Clears what an earlier request left in the fields.
+            Array.Clear(reqStruct.user, 0, maxUserName);
+            Array.Clear(reqStruct.conname, 0, maxConnectionName);
+            Array.Clear(reqStruct.conclass, 0, maxClassName);
 
             //Copy user and class names into the request
             for (int i = 0; i < tempUser.Length || i < tempClass.Length; i++) {
@@ -238,7 +242,7 @@ namespace Winx
                 //gets an array of ascii characters from the string of the connection name passed and places it in the appropriate part of the reqStruct
                 byte[] tempBE = enc.GetBytes(whichBE);
                 // BlockCopy throws ArgumentException when the backend name is longer than
-                // maxConnectionName. Earlier bytes beyond the new name's length are kept.
+                // maxConnectionName.
                 System.Buffer.BlockCopy(tempBE, 0, reqStruct.conname, 0, tempBE.Length);
             }
             //in the disconnect command
@@ -300,6 +304,10 @@ namespace Winx
             // Unlike the connect overload, the class field here carries the operation name rather
             // than a serial class.
             reqStruct.command = code;   //the operation bit is the same for all basic operations on backends (dl, pc, pn, pf)
+            // Clears what an earlier request left in the fields.
+            Array.Clear(reqStruct.user, 0, maxUserName);
+            Array.Clear(reqStruct.conname, 0, maxConnectionName);
+            Array.Clear(reqStruct.conclass, 0, maxClassName);
 
             //copy over necessary info into known locations.
             for (int i = 0; i < tempUser.Length || (i < tempClass.Length || i < tempCon.Length); i++) {

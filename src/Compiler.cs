@@ -97,7 +97,7 @@ namespace Winx
       // Place where cygwin bin is located
       // Place where our source is located
       p.Arguments = "/c set \"path=" + GetEnvPath()
-                    + "\"&& cd \"" + GetSrcPath() + "\" && " + utility;
+                    + "\"&& cd /d \"" + GetSrcPath() + "\" && " + utility;
                     
       // Method to call when there is console output that has been received.
       p.StdErrReceived += new DataReceivedHandler(writeStreamInfo);

@@ -293,8 +293,8 @@ namespace Winx
 					return;
 				}
 				if(ERROR == -1){
-        			Bx_SPort2.AppendText("First serial port not available.\r\n");
-        			serialPort2 = null;
+        			Bx_Interact.AppendText("First serial port not available.\r\n");
+        			xinu = null;
         			return;
         		}
 			}
@@ -367,8 +367,8 @@ namespace Winx
 					return;
 				}
         		if(ERROR == -1){
-        			Bx_SPort2.AppendText("First serial port not available\r\n");
-        			serialPort2 = null;
+        			Bx_Interact.AppendText("First serial port not available\r\n");
+        			xinu = null;
         			return;
         		}
 			}

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -137,6 +140,62 @@ namespace Winx.Tests
             console.KeystrokeSend('Z');
             Assert.True(Shows("Z"), box.Text);
             Assert.Equal(1, box.Text.Count(c => c == 'Q'));
+        }
+
+        [Fact]
+        public void AFirstPortThatCantConnectLeavesTheSecondPortsConsole()
+        {
+            workspace.StartServer(FreeHeldAndOverdue);
+            using (Gui gui = new Gui())
+            {
+                Workspace.Field<ToolStripMenuItem>(gui, "preferredToolStripMenuItem1").PerformClick();
+                XinuCon second = Workspace.Field<XinuCon>(gui, "serialPort2");
+                Assert.True(second.isActive());
+                // From here the server refuses every connect request: its code is unknown to it.
+                string file = Path.Combine(workspace.Dir, "config", "profiles", "ServerSettings.xml");
+                File.WriteAllText(file, File.ReadAllText(file).Replace("<req_makeconnection>2<", "<req_makeconnection>9<"));
+
+                foreach (string item in new[] { "getAvailableToolStripMenuItem", "preferredToolStripMenuItem" })
+                {
+                    Workspace.Field<ToolStripMenuItem>(gui, item).PerformClick();
+                    Assert.Null(Workspace.Field<XinuCon>(gui, "xinu"));
+                    Assert.Same(second, Workspace.Field<XinuCon>(gui, "serialPort2"));
+                }
+                Assert.Contains("First serial port not available", Workspace.Field<RichTextBox>(gui, "Bx_Interact").Text);
+                Assert.DoesNotContain("First serial port", Workspace.Field<RichTextBox>(gui, "Bx_SPort2").Text);
+                second.closeConnections();
+            }
+        }
+
+        [Fact]
+        public void ARequestCarriesNoBytesOfTheOneBefore()
+        {
+            using (UdpClient server = new UdpClient(new IPEndPoint(IPAddress.Loopback, settings.GetPort())))
+            {
+                server.Client.ReceiveTimeout = 5000;
+                IPEndPoint from = null;
+                byte request = (byte)settings.GetReqMakeConnection();
+                Communication comm = new Communication("default", "mips");
+                Assert.True(comm.OpenConnectionUDP());
+
+                comm.Send(request, "mips10", settings.GetDL());
+                server.Receive(ref from);
+                comm.Send(request, "mips1", false);
+                byte[] connect = server.Receive(ref from);
+                comm.Send(request, "mips1", settings.GetPN());
+                byte[] power = server.Receive(ref from);
+                comm.CloseUdpConnection();
+
+                Assert.Equal("mips1", Field(connect, 18));
+                Assert.Equal(settings.GetSecondSPClassName(), Field(connect, 34));
+                Assert.Equal("mips1" + settings.GetPN(), Field(power, 18));
+                Assert.Equal(settings.GetPowerOn(), Field(power, 34));
+            }
+        }
+
+        private static string Field(byte[] packet, int offset)
+        {
+            return Encoding.ASCII.GetString(packet, offset, 16).TrimEnd('\0');
         }
 
         public void Dispose()

@@ -65,12 +65,20 @@ namespace Winx.Tests
         }
 
         [Fact]
-        public void CommandDescriptionsShowTheShippedText()
+        public void CommandDescriptionsShowTheShippedTextLineByLineOrNameTheMissingFile()
         {
-            using (new Workspace())
-            using (CommandDescriptions descriptions = new CommandDescriptions())
+            using (Workspace workspace = new Workspace())
             {
-                Assert.Contains("Get Available (Ctrl+Shift+C)", Workspace.Field<TextBox>(descriptions, "Bx_CmdDescrip").Text);
+                using (CommandDescriptions descriptions = new CommandDescriptions())
+                {
+                    string text = Workspace.Field<TextBox>(descriptions, "Bx_CmdDescrip").Text;
+                    Assert.Contains("Get Available (Ctrl+Shift+C)", text);
+                    Assert.Contains("\r\nFirst Serial Port\r\n", text);
+                }
+
+                File.Delete(Path.Combine(workspace.Dir, "interface", "CmdDescrip.txt"));
+                using (CommandDescriptions descriptions = new CommandDescriptions())
+                    Assert.Contains("CmdDescrip.txt", Workspace.Field<TextBox>(descriptions, "Bx_CmdDescrip").Text);
             }
         }
     }
