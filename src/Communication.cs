@@ -102,6 +102,9 @@ namespace Winx
                 if (id.Length > 16)
                     id = id.Substring(0, 16);
             }
+            // Any name still longer than the user field is cut to fit it.
+            if (id.Length > maxUserName)
+                id = id.Substring(0, maxUserName);
 
             //Creates the struct that will be used to send the data and sets all values to 0
             reqStruct = new request();

@@ -445,7 +445,7 @@ namespace Winx
 					// never falls through to the first console.
 					foundInBackgroundBackendNames = true;
 					tabControl1.SelectedIndex = 3;
-					if(serialPort2 == null){
+					if(serialPort2 == null || !serialPort2.isActive()){
 						serialPort2 = new XinuCon(this.Bx_SPort2);
 						ERROR = serialPort2.connect(configuration.GetID(), specifiedBackend, serverConfig.GetSecondSPClassName());
         				// On -1 or -2 the XinuCon is dropped, so the next attempt starts from a
@@ -502,7 +502,7 @@ namespace Winx
 			
 			int ERROR = 0;
 			
-			if(serialPort2 == null){
+			if(serialPort2 == null || !serialPort2.isActive()){
 				
 				serialPort2 = new XinuCon(this.Bx_SPort2);
 				ERROR = serialPort2.connect(configuration.GetID(), backendName, serverConfig.GetSecondSPClassName());
@@ -571,19 +571,19 @@ namespace Winx
 			
 			// Lists are rebuilt only when a status request returns more than one entry; with one
 			// or none the current choices stay. The previous SelectedIndex is put back after the
-			// refill. A previous -1 clears the first-entry selection that populateCombBox just
-			// made.
+			// refill, or the last entry when the list is now shorter. A previous -1 clears the
+			// first-entry selection that populateCombBox just made.
 			if(1 < statusArray1.Length){
 				int tempIndex = ComBx_BckEndPref.SelectedIndex;
 				ComBx_BckEndPref.Items.Clear();
 				populateCombBox(statObj.getBackendNames(lbl_ActiveName.Text, serverConfig.GetFirstSPClassName()),ComBx_BckEndPref);
-				ComBx_BckEndPref.SelectedIndex = tempIndex;
+				ComBx_BckEndPref.SelectedIndex = Math.Min(tempIndex, ComBx_BckEndPref.Items.Count - 1);
 			}
 			if(1 < statusArray2.Length){
 				int tempIndex = ComBx_Pref2ndSP.SelectedIndex;
 				ComBx_Pref2ndSP.Items.Clear();
 				populateCombBox(statObj.getBackendNames(lbl_ActiveName.Text, serverConfig.GetSecondSPClassName()), ComBx_Pref2ndSP);	
-				ComBx_Pref2ndSP.SelectedIndex = tempIndex;
+				ComBx_Pref2ndSP.SelectedIndex = Math.Min(tempIndex, ComBx_Pref2ndSP.Items.Count - 1);
 			}
         }
 
@@ -669,13 +669,13 @@ namespace Winx
 			// lists of the newly active profile.
 			ComBx_BckEndPref.Items.Clear();
         	populateCombBox(statObj.getBackendNames(lbl_ActiveName.Text, serverConfig.GetFirstSPClassName()),ComBx_BckEndPref);
-			ComBx_BckEndPref.SelectedIndex = tempIndex;
+			ComBx_BckEndPref.SelectedIndex = Math.Min(tempIndex, ComBx_BckEndPref.Items.Count - 1);
 			
 			//Second serial port
 			tempIndex = ComBx_Pref2ndSP.SelectedIndex;
 			ComBx_Pref2ndSP.Items.Clear();
         	populateCombBox(statObj.getBackendNames(lbl_ActiveName.Text, serverConfig.GetSecondSPClassName()), ComBx_Pref2ndSP);
-			ComBx_Pref2ndSP.SelectedIndex = tempIndex;
+			ComBx_Pref2ndSP.SelectedIndex = Math.Min(tempIndex, ComBx_Pref2ndSP.Items.Count - 1);
         }
 
         //This event handles input non-function-key character keystrokes
@@ -798,7 +798,7 @@ namespace Winx
 					int tempIndex = ComBx_BckEndPref.SelectedIndex;
 					ComBx_BckEndPref.Items.Clear();
 					populateCombBox(statObj.getBackendNames(lbl_ActiveName.Text, serverConfig.GetDefaultClassName()),ComBx_BckEndPref);
-					ComBx_BckEndPref.SelectedIndex = tempIndex;
+					ComBx_BckEndPref.SelectedIndex = Math.Min(tempIndex, ComBx_BckEndPref.Items.Count - 1);
 				}
 			}
 			if(tabControl1.SelectedIndex == 2){
@@ -885,7 +885,7 @@ namespace Winx
 			
 			int ERROR = 0;
 			
-			if(serialPort2 == null){
+			if(serialPort2 == null || !serialPort2.isActive()){
 				serialPort2 = new XinuCon(this.Bx_SPort2);
 				ERROR = serialPort2.connect(configuration.GetID(), secondBackend, serverConfig.GetSecondSPClassName());
             	if(ERROR == -1){

@@ -207,11 +207,11 @@ convert+1])) {
             for (; convert < byteRec.Length && repStatus < numBackends + 1; convert++) {
                if (convert < byteRec.Length && byteRec[convert] == 0) {
 
-                  // Reads the byte after the run of zeros to see whether it is the active marker,
-                  // before skipping that run.
-                  repField = convert + 1 < byteRec.Length ? (char)byteRec[convert + 1] : (char)0;
+                  // Skips the run of zeros, then reads the byte after it to see whether it is the
+                  // active marker.
                   while (convert < byteRec.Length - 1 && byteRec[convert + 1] == 0)
                      convert++;
+                  repField = convert + 1 < byteRec.Length ? (char)byteRec[convert + 1] : (char)0;
 
                   // if number of fields is 1, make sure active flag is there
                   // or number of fields is 3, onto the next one
@@ -302,11 +302,11 @@ convert+1])) {
          // Tests the first-class name, while getActiveStates tests the default name. The two must
          // match for both to use the same array set.
          if (reqClass.Equals(serverSet.GetFirstSPClassName())) {
-            if (backendNames[0].Equals(UNFILLED))
+            if (backendNames.Length > 0 && backendNames[0].Equals(UNFILLED))
                RequestStatus(activeUser, reqClass);
             return backendNames;
          } else {
-            if (backendNames2[0].Equals(UNFILLED))
+            if (backendNames2.Length > 0 && backendNames2[0].Equals(UNFILLED))
                RequestStatus(activeUser, reqClass);
             return backendNames2;
          }
@@ -316,11 +316,11 @@ convert+1])) {
       public bool[] getActiveStates(string activeUser, string reqClass) {
 
          if (reqClass.Equals(serverSet.GetDefaultClassName())) {
-            if (backendNames[0].Equals(UNFILLED))
+            if (backendNames.Length > 0 && backendNames[0].Equals(UNFILLED))
                RequestStatus(activeUser, reqClass);
             return activeStates;
          } else {
-            if (backendNames2[0].Equals(UNFILLED))
+            if (backendNames2.Length > 0 && backendNames2[0].Equals(UNFILLED))
                RequestStatus(activeUser, reqClass);
             return activeStates2;
          }
@@ -330,15 +330,16 @@ convert+1])) {
       public bool checkBackendName(string backend, string activeUser) {
          // Compares references with ==. This holds only while the array still holds the UNFILLED
          // literal from the constructor.
-         if (UNFILLED == backendNames[0])
+         if (backendNames.Length > 0 && UNFILLED == backendNames[0])
             RequestStatus(activeUser, serverSet.GetFirstSPClassName());
 
-         else if (UNFILLED == backendNames2[0])
+         else if (backendNames2.Length > 0 && UNFILLED == backendNames2[0])
             RequestStatus(activeUser, serverSet.GetSecondSPClassName());
 
          // Returns false unless both classes have been filled. Only one missing set is requested
          // per call.
-         if (UNFILLED == backendNames[0] || UNFILLED == backendNames2[0])
+         if ((backendNames.Length > 0 && UNFILLED == backendNames[0])
+               || (backendNames2.Length > 0 && UNFILLED == backendNames2[0]))
             return false;
 
          for (int i = 0; i < backendNames.Length; i++) {
@@ -539,12 +540,15 @@ specBackend) {
 
       /// <summary>
       /// Treats the backend's time as "hours:minutes". For example, "2:15" gives 135 minutes, which
-      /// is true once it reaches GetReserveTime(). Int32.Parse throws on a null or non-numeric
-      /// part, and an entry without ':' throws IndexOutOfRangeException.
+      /// is true once it reaches GetReserveTime(). A backend without a time, an idle one, is never
+      /// past it. Int32.Parse throws on a non-numeric part, and an entry without ':' throws
+      /// IndexOutOfRangeException.
       /// </summary>
       public bool parseTimeToMinutes(int index, bool firstSerial) {
          string[] resTime;
          int convert;
+         if (null == (firstSerial ? backendTime[index] : backendTime2[index]))
+            return false;
          if (firstSerial)
             resTime = backendTime[index].Split(':');
          else resTime = backendTime2[index].Split(':');
@@ -559,7 +563,8 @@ specBackend) {
 
       /// <summary>
       /// Finds the index of the name in one class and returns the name at that same index in the
-      /// other class's array. That index can run past the end if the other array is shorter.
+      /// other class's array. When the other array is shorter and has no name there, no match is
+      /// found.
       /// </summary>
       public string getMatchingBackend(string match, bool firstSerial) {
          int index = -1;
@@ -579,7 +584,7 @@ specBackend) {
             }
          }
 
-         if (-1 == index)
+         if (-1 == index || index >= (firstSerial ? backendNames2 : backendNames).Length)
             return Status.BACKEND_NOT_FOUND;
          else if (firstSerial)
             return backendNames2[index];

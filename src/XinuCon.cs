@@ -158,8 +158,10 @@ namespace Winx
             int tcpPort = parseForTCPPort(receiveArray);
             //parserForTCPPort will return -1 on non existant tcp port - this can only happen if there was an error
             // being received
-            if (-1 == tcpPort)
+            if (-1 == tcpPort) {
+                commBaseConnect.CloseUdpConnection();
                 return CONN_NA;
+            }
 
             //sets the Tcp port to the port that the server randomly selected and declares this connections tcp port such that
             // it is able to be sent to the client which will receive on the tcp port
@@ -257,8 +259,10 @@ namespace Winx
             receiveArray = commCommand.Receive(ref retVal, true);
 
             //Checks for correct response that is also not an error
-            if (!receiveErrorCheck(receiveArray))
+            if (!receiveErrorCheck(receiveArray)) {
+                commCommand.CloseUdpConnection();
                 return false;
+            }
 
             String s = "";
             if (flag.Equals(serverSet.GetDL()))
@@ -273,6 +277,7 @@ namespace Winx
             tcpPort = parseForTCPPort(receiveArray);
             if (tcpPort == -1) {
                 output.AppendText("Could not find TCP connection port within UDP response.");
+                commCommand.CloseUdpConnection();
                 return false;
             }
 
@@ -420,9 +425,8 @@ namespace Winx
             if (toInt == backSpace) {
                 //delete one character from the rich text output
                 int length = output.Text.Length;
-                // Removes the last character of the box; an empty box gives Substring(0, -1) and
-                // throws.
-                temp = output.Text.Substring(0, length - 1);
+                // Removes the last character of the box, if it has one.
+                temp = output.Text.Substring(0, Math.Max(length - 1, 0));
                 output.Clear();
                 output.AppendText(temp);
                 isSpecialChar = true;

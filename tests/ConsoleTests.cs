@@ -1,9 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,6 +50,42 @@ namespace Winx.Tests
             Assert.Equal(new[] { false, true, true }, status.getActiveStates("default", "mips"));
             status.RequestStatus("default", "uart");
             Assert.Equal("uart2", status.getMatchingBackend("mips2", true));
+        }
+
+        [Fact]
+        public void StatusFindsTheActiveMarkerAfterARunOfZeros()
+        {
+            using (UdpClient server = new UdpClient(new IPEndPoint(IPAddress.Loopback, settings.GetPort())))
+            {
+                byte[] reply = Encoding.ASCII.GetBytes("C\u0001" + "host".PadRight(settings.GetMaxHostname(), '\0')
+                    + "2\0mips1\0mips\0\0\u0001alice\0" + "0:10\0mips2\0mips\0");
+                Task.Run(() =>
+                {
+                    IPEndPoint from = null;
+                    server.Receive(ref from);
+                    server.Send(reply, reply.Length, from);
+                });
+                Status status = new Status();
+
+                string[] lines = status.RequestStatus("default", "mips");
+
+                Assert.Equal(new[] { true, false }, status.getActiveStates("default", "mips"));
+                Assert.Matches(@"mips1\s+mips\s+user: alice\s+time: 0:10", lines[1]);
+                Assert.Matches(@"mips2\s+mips\s+user: \s+time: \r\n", lines[2]);
+            }
+        }
+
+        [Fact]
+        public void ABackendWithoutAPairIsNeitherMatchedNorConnected()
+        {
+            workspace.StartServer("mips1 mips\nmips2 mips\nuart1 uart\n");
+            Status status = new Status();
+            status.RequestStatus("default", "mips");
+            status.RequestStatus("default", "uart");
+
+            Assert.Equal(Status.BACKEND_NOT_FOUND, status.getMatchingBackend("mips2", true));
+            // "Connect to" on the second port passes that answer on as the backend's name.
+            Assert.Equal(XinuCon.NO_BE_FREE, console.connect("default", Status.BACKEND_NOT_FOUND, "uart"));
         }
 
         [Fact]
@@ -164,6 +202,57 @@ namespace Winx.Tests
                 Assert.Contains("First serial port not available", Workspace.Field<RichTextBox>(gui, "Bx_Interact").Text);
                 Assert.DoesNotContain("First serial port", Workspace.Field<RichTextBox>(gui, "Bx_SPort2").Text);
                 second.closeConnections();
+            }
+        }
+
+        [Fact]
+        public void ASecondPortTakenFromItConnectsAgain()
+        {
+            workspace.StartServer(FreeHeldAndOverdue);
+            using (Gui gui = new Gui())
+            {
+                gui.Show();
+                ToolStripMenuItem preferred = Workspace.Field<ToolStripMenuItem>(gui, "preferredToolStripMenuItem1");
+                preferred.PerformClick();
+                XinuCon taken = Workspace.Field<XinuCon>(gui, "serialPort2");
+                taken.KeystrokeSend('~');
+                Assert.True(Workspace.WaitFor(() => Workspace.Field<RichTextBox>(gui, "Bx_SPort2").Text.Contains("~")));
+                // Another client breaks the reservation, which closes the console.
+                Communication other = new Communication("default", "uart");
+                Assert.True(other.OpenConnectionUDP());
+                other.Send((byte)settings.GetReqBreakConnection(), "uart1", false);
+                Assert.True(Workspace.WaitFor(() => !taken.isActive()));
+                other.CloseUdpConnection();
+
+                // Closes the message box that would say it is still connected.
+                using (Timer closer = new Timer { Interval = 2000 })
+                {
+                    closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Last().Close();
+                    closer.Start();
+                    preferred.PerformClick();
+                }
+                XinuCon again = Workspace.Field<XinuCon>(gui, "serialPort2");
+                Assert.NotSame(taken, again);
+                Assert.True(again.isActive());
+                again.closeConnections();
+            }
+        }
+
+        [Fact]
+        public void ALongUserNameIsCutToTheUserField()
+        {
+            workspace.StartServer(FreeHeldAndOverdue);
+            ProcessStartInfo start = new ProcessStartInfo("mono",
+                "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WinXINU.exe") + "\"");
+            start.UseShellExecute = false;
+            start.WorkingDirectory = workspace.Dir;
+            start.EnvironmentVariables["USER"] = "averyveryverylongusername";
+            using (Process program = Process.Start(start))
+            {
+                bool cut = Workspace.WaitFor(() => workspace.ServerLog.Contains("user averyveryverylon connection"));
+                if (!program.HasExited)
+                    program.Kill();
+                Assert.True(cut, workspace.ServerLog);
             }
         }
 

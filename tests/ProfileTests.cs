@@ -8,13 +8,14 @@ namespace Winx.Tests
     public class ProfileTests
     {
         private const string Pool = "mips1 mips\nmips2 mips alice 10\nuart1 uart\nuart2 uart\n";
+        private const string TwoProfiles =
+            "<profiles><user><id>default</id><source>.</source><cygbin>/usr/bin</cygbin></user>"
+            + "<user><id>alice</id><source>/tmp</source><cygbin>/bin</cygbin></user></profiles>";
 
         [Fact]
         public void GuiStartsWithTheProfilesAndThePoolsBackends()
         {
-            using (Workspace workspace = new Workspace(
-                "<profiles><user><id>default</id><source>.</source><cygbin>/usr/bin</cygbin></user>"
-                + "<user><id>alice</id><source>/tmp</source><cygbin>/bin</cygbin></user></profiles>"))
+            using (Workspace workspace = new Workspace(TwoProfiles))
             {
                 workspace.StartServer(Pool);
                 using (Gui gui = new Gui())
@@ -22,6 +23,28 @@ namespace Winx.Tests
                     Assert.Equal(new object[] { "default", "alice" }, Workspace.Field<ComboBox>(gui, "ComBx_ID").Items.Cast<object>());
                     Assert.Equal(new object[] { "mips1", "mips2" }, Workspace.Field<ComboBox>(gui, "ComBx_BckEndPref").Items.Cast<object>());
                     Assert.Equal(new object[] { "uart1", "uart2" }, Workspace.Field<ComboBox>(gui, "ComBx_Pref2ndSP").Items.Cast<object>());
+                }
+            }
+        }
+
+        [Fact]
+        public void SwitchingProfileAfterThePoolShrankKeepsTheListsUsable()
+        {
+            using (Workspace workspace = new Workspace(TwoProfiles))
+            {
+                workspace.StartServer(Pool);
+                using (Gui gui = new Gui())
+                {
+                    gui.Show();
+                    ComboBox first = Workspace.Field<ComboBox>(gui, "ComBx_BckEndPref");
+                    first.SelectedIndex = 1;
+                    // From here the pool has no backend of the first class.
+                    workspace.StartServer("uart1 uart\n");
+                    Workspace.Field<TabControl>(gui, "tabControl1").SelectedIndex = 1;
+                    Workspace.Field<ComboBox>(gui, "ComBx_ID").SelectedIndex = 1;
+
+                    Assert.Empty(first.Items);
+                    Assert.Equal(new object[] { "uart1" }, Workspace.Field<ComboBox>(gui, "ComBx_Pref2ndSP").Items.Cast<object>());
                 }
             }
         }

@@ -44,9 +44,18 @@ namespace Winx.Tests
             Environment.CurrentDirectory = Dir;
         }
 
-        /// <summary>Starts the server stand-in with the given pool and waits until it listens.</summary>
+        /// <summary>
+        /// Starts the server stand-in with the given pool, in place of one already started, and
+        /// waits until it listens.
+        /// </summary>
         public void StartServer(string pool)
         {
+            int started = Regex.Matches(ServerLog, "listening").Count;
+            if (server != null)
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
             File.WriteAllText(Path.Combine(Dir, "pool.txt"), pool);
             ProcessStartInfo start = new ProcessStartInfo("python3",
                 "\"" + Path.Combine(Root, "stubs", "backend_server.py") + "\" config/profiles/ServerSettings.xml pool.txt");
@@ -56,7 +65,7 @@ namespace Winx.Tests
             server = Process.Start(start);
             server.OutputDataReceived += (sender, e) => { lock (serverLog) serverLog.AppendLine(e.Data); };
             server.BeginOutputReadLine();
-            Assert.True(WaitFor(() => ServerLog.Contains("listening")), "the server stand-in did not start");
+            Assert.True(WaitFor(() => Regex.Matches(ServerLog, "listening").Count > started), "the server stand-in did not start");
         }
 
         public string ServerLog
