@@ -214,7 +214,7 @@ namespace Winx
 		
 		
 		
-        private void toolStripMenuItem1_Click_1(object sender, System.EventArgs e)
+        private void newProfile_ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             NewProf newProfile = new NewProf(configuration, this);
             newProfile.Show();
@@ -681,7 +681,7 @@ namespace Winx
         //This event handles input non-function-key character keystrokes
         //Directs input to the XinuCon if it exists
 		//Intercepts observed line ending char and replaces with a '\n'
-        private void Bx_XIInput_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void Bx_Interact_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
         	char kp = e.KeyChar;
         	if(xinu != null){
@@ -715,7 +715,7 @@ namespace Winx
         	char kp = e.KeyChar;
         	if(serialPort2 != null){
         		if(serialPort2.isActive()){
-					// Same pause, line-ending and backslash rules as Bx_XIInput_KeyPress, applied
+					// Same pause, line-ending and backslash rules as Bx_Interact_KeyPress, applied
 					// to the second console.
 					if(System.Windows.Forms.Control.ModifierKeys == System.Windows.Forms.Keys.Control && (kp.Equals(' ') || kp.Equals('\0'))){
 						serialPort2.setPause(true);
@@ -772,12 +772,12 @@ namespace Winx
 		}
 		
 		/// <summary>
-		/// Wired to SelectedIndexChanged rather than Click, so it runs every time code sets
-		/// tabControl1.SelectedIndex as well as when the user switches tabs. Indices follow the
+		/// Runs every time code sets tabControl1.SelectedIndex as well as when the user switches
+		/// tabs. Indices follow the
 		/// Controls.Add order: 0 Compile Code, 1 Xinu-Status, 2 Xinu Interaction, 3 Serial Port 2,
 		/// 4 Config.
 		/// </summary>
-		private void tabControl1_Click(object sender, System.EventArgs e)
+		private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			
 			// Switching to the status tab lists the default class first, then the "uart" class
@@ -1039,7 +1039,7 @@ namespace Winx
             this.newProfile_ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.N;
             this.newProfile_ToolStripMenuItem.Size = new System.Drawing.Size(211, 22);
             this.newProfile_ToolStripMenuItem.Text = "New Profile";
-            this.newProfile_ToolStripMenuItem.Click += new System.EventHandler(this.toolStripMenuItem1_Click_1);
+            this.newProfile_ToolStripMenuItem.Click += new System.EventHandler(this.newProfile_ToolStripMenuItem_Click);
             // saveProfileToolStripMenuItem
             this.saveProfileToolStripMenuItem.Name = "saveProfileToolStripMenuItem";
             this.saveProfileToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S;
@@ -1262,7 +1262,7 @@ namespace Winx
             this.tabControl1.Size = new System.Drawing.Size(660, 522);
             this.tabControl1.TabIndex = 1;
             this.tabControl1.Tag = "";
-            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_Click);
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // tabPage1
             this.tabPage1.BackColor = System.Drawing.SystemColors.InactiveBorder;
             this.tabPage1.Controls.Add(this.Bx_compile);
@@ -1387,7 +1387,7 @@ namespace Winx
             this.Bx_Interact.Size = new System.Drawing.Size(653, 490);
             this.Bx_Interact.TabIndex = 0;
             this.Bx_Interact.Text = "";
-            this.Bx_Interact.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Bx_XIInput_KeyPress);
+            this.Bx_Interact.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Bx_Interact_KeyPress);
             this.Bx_Interact.TextChanged += new System.EventHandler(this.Bx_Interact_TextChanged);
             // tabPage3
             this.tabPage3.BackColor = System.Drawing.SystemColors.InactiveBorder;
