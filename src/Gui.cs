@@ -287,12 +287,12 @@ namespace Winx
 				xinu = new XinuCon(this.Bx_Interact);
         		ERROR = xinu.connect(configuration.GetID(), "", serverConfig.GetDefaultClassName());
         		// On -2 xinu is reset to null, so the next attempt builds a fresh XinuCon.
-        		if(ERROR == -2){
+        		if(ERROR == XinuCon.NO_BE_FREE){
 					Bx_Interact.AppendText("Failed to acquire backend, check connection and ensure backends are available.\r\n");
 					xinu = null;
 					return;
 				}
-				if(ERROR == -1){
+				if(ERROR == XinuCon.CONN_NA){
         			Bx_Interact.AppendText("First serial port not available.\r\n");
         			xinu = null;
         			return;
@@ -328,7 +328,7 @@ namespace Winx
 					if(serialPort2 == null){
 						serialPort2 = new XinuCon(this.Bx_SPort2);
 						ERROR = serialPort2.connect(configuration.GetID(), specifiedBackend, "uart");
-						if(ERROR == -1){
+						if(ERROR == XinuCon.CONN_NA){
         					Bx_SPort2.AppendText("Connection not available.\r\n");
         				}
 						didConnect = true;
@@ -361,12 +361,12 @@ namespace Winx
 			if(xinu == null || !xinu.isActive()){
 				xinu = new XinuCon(this.Bx_Interact);
 				ERROR = xinu.connect(configuration.GetID(), backendName, serverConfig.GetDefaultClassName());
-				if(ERROR == -2){
+				if(ERROR == XinuCon.NO_BE_FREE){
 					Bx_Interact.AppendText("Failed to acquire backend, check connection and ensure backends are available.\r\n");
 					xinu = null;
 					return;
 				}
-        		if(ERROR == -1){
+        		if(ERROR == XinuCon.CONN_NA){
         			Bx_Interact.AppendText("First serial port not available\r\n");
         			xinu = null;
         			return;
@@ -450,12 +450,12 @@ namespace Winx
 						ERROR = serialPort2.connect(configuration.GetID(), specifiedBackend, serverConfig.GetSecondSPClassName());
         				// On -1 or -2 the XinuCon is dropped, so the next attempt starts from a
         				// null serialPort2.
-        				if(ERROR == -1){
+        				if(ERROR == XinuCon.CONN_NA){
         					serialPort2 = null;
         					Bx_SPort2.AppendText("Second serial port not available.\r\n");
         					break;
         				}
-        				if(ERROR == -2){
+        				if(ERROR == XinuCon.NO_BE_FREE){
 							serialPort2 = null;
 							Bx_SPort2.AppendText("Either backend request was not free, or there are none free\r\n");
 							break;
@@ -473,12 +473,12 @@ namespace Winx
 				if(xinu == null || !xinu.isActive()){
 					xinu = new XinuCon(this.Bx_Interact);
 					ERROR = xinu.connect(configuration.GetID(), specifiedBackend, serverConfig.GetDefaultClassName());
-					if(ERROR == -1){
+					if(ERROR == XinuCon.CONN_NA){
 						xinu = null;
 						Bx_Interact.AppendText("First serial port not available.\r\n");
 						return;
 					}
-					if(ERROR == -2){
+					if(ERROR == XinuCon.NO_BE_FREE){
 						xinu = null;
 						Bx_Interact.AppendText("Either no backends free or requested backend is not free.\r\n");
 						return;
@@ -506,11 +506,11 @@ namespace Winx
 				
 				serialPort2 = new XinuCon(this.Bx_SPort2);
 				ERROR = serialPort2.connect(configuration.GetID(), backendName, serverConfig.GetSecondSPClassName());
-            	if(ERROR == -1){
+            	if(ERROR == XinuCon.CONN_NA){
             		Bx_SPort2.AppendText("Second serial port not available.\r\n");
             		serialPort2 = null;
             	}
-				if(ERROR == -2){
+				if(ERROR == XinuCon.NO_BE_FREE){
 					Bx_Interact.AppendText("Failed to acquire backend, check connection and ensure backends are available.\r\n");
 					serialPort2 = null;
 					return;
@@ -888,11 +888,11 @@ namespace Winx
 			if(serialPort2 == null || !serialPort2.isActive()){
 				serialPort2 = new XinuCon(this.Bx_SPort2);
 				ERROR = serialPort2.connect(configuration.GetID(), secondBackend, serverConfig.GetSecondSPClassName());
-            	if(ERROR == -1){
+            	if(ERROR == XinuCon.CONN_NA){
             		Bx_SPort2.AppendText("Second serial port not available.\r\n");
             		serialPort2 = null;
             	}
-            	if(ERROR == -2){
+            	if(ERROR == XinuCon.NO_BE_FREE){
 					Bx_Interact.AppendText("Failed to acquire backend, check connection and ensure backends are available.\r\n");
 					serialPort2 = null;
 					return;

@@ -215,7 +215,7 @@ convert+1])) {
 
                   // if number of fields is 1, make sure active flag is there
                   // or number of fields is 3, onto the next one
-                  if ((repNumber == 1 && repField != (char)1) || (3 == repNumber)) {
+                  if ((repNumber == 1 && repField != ACTIVE) || (3 == repNumber)) {
 
                      // check to see if we are on the 3rd serial, if so
                      // save the 4th field to the array
@@ -236,7 +236,7 @@ convert+1])) {
                      // Skips the trailing append so the separator byte is not added to the next
                      // field.
                      continue;
-                  } else if (repNumber == 1 && repField == (char)1) {
+                  } else if (repNumber == 1 && repField == ACTIVE) {
                      if (firstSerial)
                         activeStates[repStatus - 1] = true;
                      else

@@ -110,11 +110,11 @@ namespace Winx
 
             // Free-backend failures come back as text, so each known message is matched exactly;
             // any other text is taken to be a backend name.
-            if ("There are not any available backends in the target pool.".Equals(backend))
+            if (Status.NO_FREE_BACKENDS.Equals(backend))
                 return NO_BE_FREE;
-            else if ("Connection not available".Equals(backend))
+            else if (Status.UPDATE_FAILED.Equals(backend))
                 return NO_BE_FREE;
-            else if ("Could not break connection to backend that was past reserve time.".Equals(backend))
+            else if (Status.FAILED_TO_BREAK.Equals(backend))
                 return NO_BE_FREE;
 
             this.backend = backend;
