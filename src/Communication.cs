@@ -222,7 +222,7 @@ namespace Winx
 
             //Sets the request structure's non-command base fields. The user and class are needed no matter what operation is being performed, whereas in the connect command, a connectionName (backend name)
             // and in the disconnect the connection name to break will either have to be set. This is done below
-            reqStruct.version = (byte)67;  //always set to 67
+            reqStruct.version = 67;  //always set to 67
             reqStruct.command = code;   //set to whatever command is being requested
             // Clears what an earlier request left in the fields.
             Array.Clear(reqStruct.user, 0, maxUserName);
@@ -303,7 +303,7 @@ namespace Winx
             }
 
             //Prepare basic preamble of the udp communication packet.  These attributes will be the same for any request sent including an operation on the backend.
-            reqStruct.version = (byte)67;  //version is always 67
+            reqStruct.version = 67;  //version is always 67
             // Unlike the connect overload, the class field here carries the operation name rather
             // than a serial class.
             reqStruct.command = code;   //the operation bit is the same for all basic operations on backends (dl, pc, pn, pf)
@@ -356,7 +356,7 @@ namespace Winx
                 }
                 catch (Exception e) {
                     //if an exception is thrown, this will be the error message show to the user.
-                    MessageBox.Show(e.Message.ToString(), "File Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(e.Message, "File Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 }
             } else {
@@ -369,7 +369,7 @@ namespace Winx
                 }
                 catch (Exception e) {
                     //if exception occurs, show same message box as in the above if statements defined in this method
-                    MessageBox.Show(e.Message.ToString(), "File Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(e.Message, "File Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 }
             }
@@ -444,7 +444,7 @@ namespace Winx
                 // A timeout or error becomes a one-byte reply of 0, which receiveErrorCheck reads
                 // as "timed out". The returned buffer is the shared 15000-byte field, so stale
                 // bytes remain after len.
-                receiveArray[0] = (byte)0;
+                receiveArray[0] = 0;
                 len = 1;
             }
             return receiveArray;

@@ -42,7 +42,7 @@ namespace Winx
 			{
 				// A load failure only shows a message. The document stays empty, so ReadConfig
 				// finds no user and the field defaults remain.
-				System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "File Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(ex.Message, "File Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			}
 			ReadConfig();
 		}
@@ -59,7 +59,7 @@ namespace Winx
 			}
 			catch(Exception ex)
 			{
-				System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "File Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(ex.Message, "File Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			}
 			ReadConfig();
 		}
@@ -117,7 +117,7 @@ namespace Winx
 				}
 				catch(Exception ex)
 				{
-					System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "File Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+					System.Windows.Forms.MessageBox.Show(ex.Message, "File Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				}
 			}
 
@@ -127,7 +127,7 @@ namespace Winx
 			}
 			catch(Exception ex)
 			{
-				System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "File Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(ex.Message, "File Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			}
 		}
 
@@ -167,7 +167,6 @@ namespace Winx
 		private XmlNode FindUserNode(string user)
 		{
 			XmlNode userNode = null;
-			string searchForID = user;
 
 			XmlNodeList list = xmlDoc.GetElementsByTagName(userNodeName);
 			foreach(XmlNode node in list)
@@ -176,8 +175,7 @@ namespace Winx
 				{
 					if(node.ChildNodes[i].Name == idNodeName)
 					{
-						int stuffFound = String.Compare(node.ChildNodes[i].InnerText, searchForID, true);
-						if (stuffFound == 0)
+						if (String.Compare(node.ChildNodes[i].InnerText, user, true) == 0)
 						{
 							userNode = node;
 						}

@@ -196,7 +196,7 @@ namespace Winx
 					// Sends the folder picked in the dialog as the download path.
 					// standardLocationToolStripMenuItem_Click sends the profile's source path
 					// instead.
-					xinu.command((byte)serverConfig.GetReqMakeConnection(),serverConfig.GetDL(),folderBrowserDialog1.SelectedPath.ToString(),"");
+					xinu.command((byte)serverConfig.GetReqMakeConnection(),serverConfig.GetDL(),folderBrowserDialog1.SelectedPath,"");
 				}
 				else{
 					return;
@@ -256,17 +256,13 @@ namespace Winx
         			
 			openFileDialog1.Filter = "XML Config Files | *.xml";
 
-			String xml;
-
 			System.Windows.Forms.DialogResult result = openFileDialog1.ShowDialog();
 			if(result == System.Windows.Forms.DialogResult.OK){
-				
-				xml = openFileDialog1.FileName;
 				
 				// The current configuration is replaced by one built from the chosen file. The
 				// profile list is then refilled from it; with newUser false, the first entry
 				// becomes active.
-				configuration = new Config(xml);
+				configuration = new Config(openFileDialog1.FileName);
 				RepopulateProfiles();
 			}
         	
@@ -354,7 +350,6 @@ namespace Winx
         {
         	
 			tabControl1.SelectedIndex = 2;
-			int backendIndex = ComBx_BckEndPref.SelectedIndex;
 			String backendName = (String)ComBx_BckEndPref.SelectedItem;
 			int ERROR = 0;
 			
@@ -496,8 +491,6 @@ namespace Winx
 			
 			tabControl1.SelectedIndex = 3;
 		
-			int backendIndex = ComBx_Pref2ndSP.SelectedIndex;
-			
 			String backendName = (String)ComBx_Pref2ndSP.SelectedItem;
 			
 			int ERROR = 0;
@@ -562,11 +555,11 @@ namespace Winx
 						
 			Bx_Status.Text = "";
 			for(int i = 0; i < statusArray1.Length; i++){
-				Bx_Status.Text += statusArray1[i].ToString();
+				Bx_Status.Text += statusArray1[i];
 			}
 			Bx_Status.Text += "\r\n";
 			for(int i = 0; i < statusArray2.Length; i++){
-				Bx_Status.Text += statusArray2[i].ToString();
+				Bx_Status.Text += statusArray2[i];
 			}
 			
 			// Lists are rebuilt only when a status request returns more than one entry; with one
@@ -644,8 +637,6 @@ namespace Winx
 		private void ComBx_ID_SelectedIndexChanged(object sender, System.EventArgs e)
         {
 
-        	int index = ComBx_ID.SelectedIndex;
-        	
         	String description = (String)ComBx_ID.SelectedItem;
         	
         	lbl_ActiveName.Text = description;
@@ -761,7 +752,7 @@ namespace Winx
 			
 			Bx_Status.Text = "";
 			for(int i = 0; i < statusArray.Length; i++){
-				Bx_Status.Text += statusArray[i].ToString();
+				Bx_Status.Text += statusArray[i];
 			}
 			if(1 < statusArray.Length){
 				int tempIndex = ComBx_BckEndPref.SelectedIndex;
@@ -788,11 +779,11 @@ namespace Winx
 
 				Bx_Status.Text = "";
 				for(int i = 0; i < statusArray1.Length; i++){
-					Bx_Status.Text += statusArray1[i].ToString();
+					Bx_Status.Text += statusArray1[i];
 				}
 				Bx_Status.Text += "\r\n";
 				for(int i = 0; i < statusArray2.Length; i++){
-					Bx_Status.Text += statusArray2[i].ToString();
+					Bx_Status.Text += statusArray2[i];
 				}
 				if(1 < statusArray1.Length){
 					int tempIndex = ComBx_BckEndPref.SelectedIndex;

@@ -103,7 +103,7 @@ namespace Winx {
             returnStrs = new string[1];
             returnStrs[0] = "Attempt to receive data from target timed out.";
             validReceive = false;
-         }else if (byteRec.Length > convert + 1 && ((byte)67 != byteRec[convert] || (byte)1 != byteRec[
+         }else if (byteRec.Length > convert + 1 && (67 != byteRec[convert] || 1 != byteRec[
 convert+1])) {
             returnStrs = new string[1];
             returnStrs[0] = "Received an invalid response from target.";
@@ -164,17 +164,17 @@ convert+1])) {
             returnStrs = new string[numBackends + 1];
 
             if (firstSerial) {
-               backendNames = new string[(int)numBackends];
-               backendClass = new string[(int)numBackends];
-               backendUser = new string[(int)numBackends];
-               backendTime = new string[(int)numBackends];
-               activeStates = new bool[(int)numBackends];
+               backendNames = new string[numBackends];
+               backendClass = new string[numBackends];
+               backendUser = new string[numBackends];
+               backendTime = new string[numBackends];
+               activeStates = new bool[numBackends];
             } else {
-               backendNames2 = new string[(int)numBackends];
-               backendClass2 = new string[(int)numBackends];
-               backendUser2 = new string[(int)numBackends];
-               backendTime2 = new string[(int)numBackends];
-               activeStates2 = new bool[(int)numBackends];
+               backendNames2 = new string[numBackends];
+               backendClass2 = new string[numBackends];
+               backendUser2 = new string[numBackends];
+               backendTime2 = new string[numBackends];
+               activeStates2 = new bool[numBackends];
             }
 
             for (num = 0; num < numBackends; num++) {
@@ -197,7 +197,7 @@ convert+1])) {
             /** for putting newlines and tabs in the correct  **/
             /** positions however.                            **/
 
-            returnStrs[repStatus] = profileName.ToString() + ":\r\n";
+            returnStrs[repStatus] = profileName + ":\r\n";
             repStatus++;
             repCount = convert;
 

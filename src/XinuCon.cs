@@ -64,7 +64,7 @@ namespace Winx
             //sets object to allow outputs to have asynchronous feedback.  
             this.output = output;
             // The output box is used to move async receive callbacks onto the UI thread.
-            isi = (ISynchronizeInvoke)output;
+            isi = output;
             buff = "";
             // Console data is read in chunks of at most 128 bytes per async receive.
             asyncIO = new byte[128];
@@ -189,7 +189,7 @@ namespace Winx
                 i++;
 
             //Append hex port value as string for reference
-            for (; i < receiveArray.Length && ((char)58) != receiveArray[i]; i++)
+            for (; i < receiveArray.Length && ':' != receiveArray[i]; i++)
                 if (receiveArray[i] != 0)
                     port = port + (char)receiveArray[i];
 
@@ -205,7 +205,7 @@ namespace Winx
             bool ret = true;
             int i = 0;
             //The connection timed out...
-            if ((char)0 == receiveArray[i]) {
+            if (0 == receiveArray[i]) {
                 output.AppendText("Connection to server timed out.\r\n");
                 ret = false;
             }
@@ -305,7 +305,6 @@ namespace Winx
                 completed = true;
                 retVal = 0;
 
-                recv = null;
                 // Non-download commands read one TCP reply with a one-second timeout; on timeout a
                 // single zero byte is printed.
                 recv = commCommand.Receive(ref retVal, false);
@@ -331,11 +330,9 @@ namespace Winx
         public void printPacket(IAsyncResult iar) {
             guiPrint gp = new guiPrint(printPacket2);
 
-            Object[] p = new Object[1];
-            p[0] = iar;
             // The async callback runs on a thread-pool thread, so the work is marshalled to the
             // output box's UI thread.
-            isi.BeginInvoke(gp, p);
+            isi.BeginInvoke(gp, new Object[] { iar });
         }
 
         public void printPacket2(IAsyncResult iar) {
@@ -417,7 +414,7 @@ namespace Winx
         private bool checkOutput(ref string sData) {
             bool isSpecialChar = false;
             //to int
-            int toInt = (int)sData.ToCharArray()[0];
+            int toInt = sData[0];
 
             //backspace + overwrite bitpattern check
             int backSpace = 0x8;
@@ -436,7 +433,7 @@ namespace Winx
             int i;
             for (i = 0; i < sData.Length; i++)
             {
-                int data = (int)sData[i];
+                int data = sData[i];
 
                 // if the next character is a tab(9), line feed (10) or carriage return (13) then do nothing as legitimate
                 // otherwise remove and loop to next character.
