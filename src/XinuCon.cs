@@ -328,14 +328,14 @@ namespace Winx
         }
 
         public void printPacket(IAsyncResult iar) {
-            guiPrint gp = new guiPrint(printPacket2);
+            guiPrint gp = new guiPrint(printPacketOnGui);
 
             // The async callback runs on a thread-pool thread, so the work is marshalled to the
             // output box's UI thread.
             isi.BeginInvoke(gp, new Object[] { iar });
         }
 
-        public void printPacket2(IAsyncResult iar) {
+        public void printPacketOnGui(IAsyncResult iar) {
             ASCIIEncoding enc = new ASCIIEncoding();
             Socket retSock;
             retSock = (Socket)iar.AsyncState;
