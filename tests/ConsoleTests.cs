@@ -109,7 +109,7 @@ namespace Winx.Tests
 
             Assert.Equal(XinuCon.NO_BE_FREE, console.connect("default", "mips2", "mips"));
             Assert.True(console.connect("default", "mips3", "mips") > 0);
-            Assert.Contains("break mips3 held by bob", workspace.ServerLog);
+            Assert.True(Workspace.WaitFor(() => workspace.ServerLog.Contains("break mips3 held by bob")), workspace.ServerLog);
             Assert.Contains("connection: mips3", box.Text);
         }
 
@@ -128,7 +128,7 @@ namespace Winx.Tests
             workspace.StartServer("mips1 mips alice 10\nmips2 mips bob 30\nmips3 mips carol 150\nuart1 uart\n");
 
             Assert.True(console.connect("default", "", "mips") > 0);
-            Assert.Contains("break mips3 held by carol", workspace.ServerLog);
+            Assert.True(Workspace.WaitFor(() => workspace.ServerLog.Contains("break mips3 held by carol")), workspace.ServerLog);
             Assert.Contains("connection: mips3", box.Text);
         }
 
